@@ -54,7 +54,7 @@ namespace ELdirektUI
             // Only the type of the new Properties instance matters. Its settings are public static
             // fields, so the reads and writes made through it change static state that is shared
             // with the rest of the program.
-            GetPropertyList(new Properties());
+            GetPropertyList(new iutility.Properties());
         }
 
         /// <summary>

@@ -306,6 +306,16 @@ namespace ELdirektUI
 		}
 
 		/// <summary>
+		/// Whether the dialog's EKOPPLA box is checked. Kept apart so that only this call loads the
+		/// dialog's types (its colour pickers are WPF, which Mono lacks).
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private static bool EKOPPLAChecked()
+		{
+			return frmMain.getInstance().elText1.EKOPPLA.Checked;
+		}
+
+		/// <summary>
 		/// Applies every key of data in order. Fields of the object's type are split by name
 		/// suffix: public static fields ending in env hold host variable names, and those ending in
 		/// value hold the last applied values. Each pair shares a prefix, so XENV pairs with
@@ -406,7 +416,7 @@ namespace ELdirektUI
 					// When the EKOPPLA box is checked, every LayColD value is taken from the
 					// matching LayCol entry, looked up by variable name; for example, LayColD620
 					// gets data[LayCol620].
-					if (var.Contains("LayColD") && frmMain.getInstance().elText1.EKOPPLA.Checked)
+					if (var.Contains("LayColD") && EKOPPLAChecked())
 					{
 						var2 = (string)data[var.Replace("LayColD", "LayCol")];
 					}
@@ -447,7 +457,7 @@ namespace ELdirektUI
 				}
 
 				// The XML record is updated with the unrenamed data key.
-				BL.SaveBL.SetValuesInXMLDoc(xml, data, data.Keys[i]);
+				SaveBL.SetValuesInXMLDoc(xml, data, data.Keys[i]);
 			}
 
 			// After all keys, the host receives the lower-cased name of the CAD program in the
@@ -649,7 +659,7 @@ namespace ELdirektUI
 			data[iutility.Properties.ECOLTXTENV] = data.GetStrParam("ECOLTXT");
 			data[iutility.Properties.EHDTEXTENV] = iutility.Properties.EHDTEXTVALUE;
 			data[iutility.Properties.ETEXTHOJDENV] = iutility.Properties.ETEXTHOJDVALUE;
-			SaveBL.SetValuesInXMLDoc(xml, data, data.GetStrParam("ECOLTXT"));
+			SaveBL.SetValuesInXMLDoc(xml, data, iutility.Properties.ECOLTXTENV);
 			SaveBL.SetValuesInXMLDoc(xml, data, iutility.Properties.EHDTEXTENV);
 			SaveBL.SetValuesInXMLDoc(xml, data, iutility.Properties.ETEXTHOJDENV);
 			SaveBL.SetValuesInXMLDoc(xml, data, iutility.Properties.ESCALEFACTORENV);

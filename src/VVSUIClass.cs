@@ -57,12 +57,9 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.Configuration;
-using System.Windows;
 using System.Xml;
-using System.Windows.Controls;
 using ELdirektUI.SecureApp;
 using ELdirektUI;
-using WPFControlsEL;
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Drawing;
@@ -71,7 +68,6 @@ using iutility;
 using System.Diagnostics;
 using System.Security;
 using Microsoft.Win32;  // Need this for registry access.
-using EIU = eiUtility;
 
 namespace ELdirektUI
 {
@@ -6840,5 +6836,26 @@ namespace ELdirektUI
 
 
         #endregion
+
+        /// <summary>
+        /// File associations of this machine, as the registry's classes root holds them.
+        /// </summary>
+        public static class FileAssoc
+        {
+            /// <summary>
+            /// The open command of the program associated with extension (".pdf"), or null when
+            /// none is registered.
+            /// </summary>
+            public static string GetApplicationName(string extension)
+            {
+                using (RegistryKey ext = Registry.ClassesRoot.OpenSubKey(extension))
+                {
+                    string progId = ext == null ? null : ext.GetValue(string.Empty) as string;
+                    if (string.IsNullOrEmpty(progId)) return null;
+                    using (RegistryKey command = Registry.ClassesRoot.OpenSubKey(progId + @"\shell\open\command"))
+                        return command == null ? null : command.GetValue(string.Empty) as string;
+                }
+            }
+        }
     }
 }

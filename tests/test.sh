@@ -5,4 +5,4 @@ cd "$(dirname "$0")/.."
 dotnet build tests/ELdirektUI.Tests.csproj -nologo -v q
 export MONO_IOMAP=all
 xvfb-run -a mono "$HOME/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
-  tests/bin/Debug/net48/ELdirektUI.Tests.dll --noresult --work=tests/bin
+  tests/bin/Debug/net48/ELdirektUI.Tests.dll --inprocess --noresult --work=tests/bin "$@"

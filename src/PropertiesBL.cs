@@ -1,0 +1,37 @@
+/*
+ * Reads settings for the dialog's Reset and ISO buttons. LoadPropertyList gives the defaults of
+ * properties.config as data and per-system savedata, read the way GetEnvBL reads a settings file;
+ * LoadisoPropertyList gives the values last loaded into Properties as isodata.
+ */
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using iutility;
+
+namespace ELdirektUI
+{
+    public class PropertiesBL
+    {
+        public DataMap data;
+        public Hashtable savedata;
+        public DataMap isodata;
+
+        public void LoadPropertyList()
+        {
+            var env = new GetEnvBL { configfilename = iutility.GblVal.AppPath + @"\properties.config" };
+            env.GetEnvValues();
+            data = env.data;
+            savedata = env.savedata;
+        }
+
+        public void LoadisoPropertyList()
+        {
+            isodata = new DataMap();
+            var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
+            foreach (var env in fields.Where(f => f.Name.EndsWith("ENV")))
+            {
+                isodata[(string)env.GetValue(null)] = fields.First(f => f.Name == env.Name.Substring(0, env.Name.Length - 3) + "VALUE").GetValue(null);
+            }
+        }
+    }
+}

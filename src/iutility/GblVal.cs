@@ -1,0 +1,42 @@
+/*
+ * Values shared between the add-in and its host binding: the add-in folder, the host's name and
+ * executable, the system classes being shown and saved, and the input controls registered by name.
+ */
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace iutility
+{
+    public static class GblVal
+    {
+        /// <summary>Folder of the add-in's data files (appSettings configPath).</summary>
+        public static string AppPath;
+        public static string ParentModuleName;
+        public static string acadexe;
+        /// <summary>System class whose controls are being filled (DataMapToCtls) or read (CtlsToDataMap).</summary>
+        public static string cklass;
+        public static string pklass;
+        /// <summary>Input controls by setting name, as CtlsToDataMap met them.</summary>
+        public static Dictionary<string, Control> ControlsCollection = new Dictionary<string, Control>();
+
+        public static string productname
+        {
+            get { return ELdirektUI.GblVal.productname; }
+        }
+
+        /// <summary>True for a number written with a point or a comma as decimal separator.</summary>
+        public static bool IsNumeric(this string value)
+        {
+            double number;
+            return double.TryParse(value.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+        }
+
+        /// <summary>Reads a number written with a point or a comma as decimal separator.</summary>
+        public static double ConvertToDouble(string value)
+        {
+            return Convert.ToDouble(value.Trim().Replace(",", "."), CultureInfo.InvariantCulture);
+        }
+    }
+}
