@@ -93,10 +93,11 @@ namespace ELdirektUI.Tests
             StringAssert.Contains("Error Code:", Host.Dialogs.Single());
         }
 
-        [Test]
-        public void RegisterProductRefusesWrongSerialKey()
+        [TestCase("RegisterProduct")]
+        [TestCase("RegisterProductStartMenu")]
+        public void RegisterProductRefusesWrongSerialKey(string entry)
         {
-            Host.Answering(VVSUIClass.RegisterProduct);
+            Host.Answering(() => typeof(VVSUIClass).GetMethod(entry).Invoke(null, null));
             var form = Application.OpenForms.OfType<SecureApp.Form1Copy>().Single();
             try
             {

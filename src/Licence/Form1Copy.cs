@@ -8,6 +8,7 @@ namespace ELdirektUI.SecureApp
         public Form1Copy(string password, string regPath) : base(password, regPath)
         {
             btnRegister.Click += (sender, e) => { if (DialogResult == System.Windows.Forms.DialogResult.OK) Close(); };
+            btnCancel.Click += (sender, e) => Close();
         }
     }
 }

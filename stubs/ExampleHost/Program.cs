@@ -10,6 +10,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ELdirektUI;
 using iutility;
@@ -45,8 +46,9 @@ namespace ExampleHost
                     Console.Error.WriteLine("Unknown entry point " + entry);
                     return 2;
             }
-            // A form the add-in left open (the registration form) lives as long as the host does.
-            if (Application.OpenForms.Count > 0) Application.Run(Application.OpenForms[0]);
+            // A form the add-in left open on this thread (the registration form) lives as long as the host does.
+            var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !f.InvokeRequired);
+            if (open != null) Application.Run(open);
             Console.WriteLine(entry + " returned " + result);
             return result;
         }
