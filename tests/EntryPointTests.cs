@@ -93,11 +93,11 @@ namespace ELdirektUI.Tests
             StringAssert.Contains("Error Code:", Host.Dialogs.Single());
         }
 
-        [TestCase("RegisterProduct")]
-        [TestCase("RegisterProductStartMenu")]
-        public void RegisterProductRefusesWrongSerialKey(string entry)
+        [Test]
+        public void RegisterProductCopiesLicenceDataAndRefusesWrongSerialKey()
         {
-            Host.Answering(() => typeof(VVSUIClass).GetMethod(entry).Invoke(null, null));
+            Host.Answering(VVSUIClass.RegisterProduct);
+            Assert.AreEqual("icad", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "CADProgram"));
             var form = Application.OpenForms.OfType<SecureApp.Form1Copy>().Single();
             try
             {
@@ -111,6 +111,15 @@ namespace ELdirektUI.Tests
                 Assert.AreEqual(3, Host.Dialogs.Count(d => d.StartsWith("MessageBoxForm")));
             }
             finally { form.Close(); }
+        }
+
+        [Test]
+        public void RegisterProductStartMenuShowsRegistrationForm()
+        {
+            Host.Answering(VVSUIClass.RegisterProductStartMenu);
+            StringAssert.StartsWith("Form1Copy: ", Host.Dialogs.Single());
+            Assert.AreEqual("icad", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "CADProgram"));
+            Assert.AreNotEqual("true", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "Registered"));
         }
     }
 }
