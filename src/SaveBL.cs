@@ -30,11 +30,15 @@ namespace ELdirektUI
             node.SetAttribute("VALUE", data.GetStrParam(key));
         }
 
-        /// <summary>Writes every setting: the current Properties values, overridden by dict.</summary>
+        /// <summary>
+        /// Writes a settings file of this product (its APPLICATION element, as Import checks) with
+        /// every setting: the current Properties values, overridden by dict.
+        /// </summary>
         public static void SaveProperties(string filename, DataMap dict)
         {
             var xml = new XmlDocument();
-            xml.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration />");
+            xml.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><APPLICATION /></configuration>");
+            ((XmlElement)xml.GetElementsByTagName("APPLICATION")[0]).SetAttribute("VALUE", GblVal.productcaption);
             var all = new DataMap();
             var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
             foreach (var env in fields.Where(f => f.Name.EndsWith("ENV")))

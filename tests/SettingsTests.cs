@@ -88,6 +88,7 @@ namespace ELdirektUI.Tests
             system["SysLTR6412"] = "Dashed_4x";
             SaveBL.AppendProperties(file, system);
 
+            StringAssert.Contains("<APPLICATION VALUE=\"ELdirekt\" />", File.ReadAllText(file));
             var env = new GetEnvBL { configfilename = file };
             Host.Answering(env.GetEnvValues);
             Assert.IsEmpty(Host.Dialogs);
