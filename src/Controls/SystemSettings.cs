@@ -32,7 +32,7 @@ namespace ELdirektUI
             LayDetD = ColourPicker("LayDetD", out LayDetDWPFChild);
             LayColD = ColourPicker("LayColD", out LayColDWPFChild);
             var fields = new Control[] { SysName, LayCol, SysCol, LayLT, SysLT, SysLTR, SysLTW, LayDetD, LayColD };
-            var labels = new[] { lblname15 = new Label(), lbllinecolor15 = new Label(), lblstock15 = new Label(), lbllagelinetyp15 = new Label(),
+            var labels = new[] { lblname15 = new Label(), lblstock15 = new Label(), lbllinecolor15 = new Label(), lbllagelinetyp15 = new Label(),
                 lbllinetyp15 = new Label(), lbllinetyp16 = new Label(), lbllinewidth15 = new Label(), lbllayerdetail1 = new Label(), lbllayerdetail2 = new Label() };
             for (int i = 0; i < fields.Length; i++)
             {
