@@ -4,8 +4,6 @@
  * LoadisoPropertyList gives the values last loaded into Properties as isodata.
  */
 using System.Collections;
-using System.Linq;
-using System.Reflection;
 using iutility;
 
 namespace ELdirektUI
@@ -27,11 +25,8 @@ namespace ELdirektUI
         public void LoadisoPropertyList()
         {
             isodata = new DataMap();
-            var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
-            foreach (var env in fields.Where(f => f.Name.EndsWith("ENV")))
-            {
-                isodata[(string)env.GetValue(null)] = fields.First(f => f.Name == env.Name.Substring(0, env.Name.Length - 3) + "VALUE").GetValue(null);
-            }
+            foreach (var setting in iutility.Properties.Settings())
+                isodata[setting.Key] = setting.Value.GetValue(null);
         }
     }
 }

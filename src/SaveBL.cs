@@ -5,7 +5,6 @@
  */
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using iutility;
 
@@ -40,12 +39,8 @@ namespace ELdirektUI
             xml.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><APPLICATION /></configuration>");
             ((XmlElement)xml.GetElementsByTagName("APPLICATION")[0]).SetAttribute("VALUE", GblVal.productcaption);
             var all = new DataMap();
-            var fields = typeof(iutility.Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
-            foreach (var env in fields.Where(f => f.Name.EndsWith("ENV")))
-            {
-                var value = fields.First(f => f.Name == env.Name.Substring(0, env.Name.Length - 3) + "VALUE").GetValue(null);
-                all[(string)env.GetValue(null)] = System.Convert.ToString(value);
-            }
+            foreach (var setting in iutility.Properties.Settings())
+                all[setting.Key] = System.Convert.ToString(setting.Value.GetValue(null));
             all.Append(dict);
             foreach (var key in all.Keys) SetValuesInXMLDoc(xml, all, key);
             xml.Save(filename);

@@ -5,6 +5,7 @@
  * SETENV file. Generated from one key list; EKOPPLA is the only boolean.
  */
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
@@ -13,18 +14,25 @@ namespace iutility
 {
     public class Properties
     {
+        /// <summary>Each setting name (the ENV field's text) with the field that holds its value.</summary>
+        public static IEnumerable<KeyValuePair<string, FieldInfo>> Settings()
+        {
+            var fields = typeof(Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
+            return fields.Where(f => f.Name.EndsWith("ENV")).Select(env => new KeyValuePair<string, FieldInfo>(
+                (string)env.GetValue(null), fields.First(f => f.Name == env.Name.Substring(0, env.Name.Length - 3) + "VALUE")));
+        }
+
         /// <summary>Sets each VALUE field from the SETENV element whose ENV is its setting name.</summary>
         public static void Load(string filename)
         {
             var xml = new XmlDocument { XmlResolver = null };
             xml.Load(filename);
-            var fields = typeof(Properties).GetFields(BindingFlags.Public | BindingFlags.Static);
+            var settings = Settings().ToList();
             foreach (XmlNode node in xml.GetElementsByTagName("configuration")[0].ChildNodes)
             {
                 if (node.Attributes == null || node.Attributes["ENV"] == null || node.Attributes["VALUE"] == null) continue;
-                var env = fields.FirstOrDefault(f => f.Name.EndsWith("ENV") && (string)f.GetValue(null) == node.Attributes["ENV"].Value);
-                if (env == null) continue;
-                var value = fields.First(f => f.Name == env.Name.Substring(0, env.Name.Length - 3) + "VALUE");
+                var value = settings.FirstOrDefault(s => s.Key == node.Attributes["ENV"].Value).Value;
+                if (value == null) continue;
                 if (value.FieldType == typeof(bool)) value.SetValue(null, Convert.ToBoolean(node.Attributes["VALUE"].Value));
                 else value.SetValue(null, node.Attributes["VALUE"].Value);
             }
