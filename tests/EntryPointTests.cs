@@ -42,6 +42,20 @@ namespace ELdirektUI.Tests
         }
 
         [Test]
+        public void Command1OffersOpenWithProgramsForManual()
+        {
+            const string openWith = @"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\.pdf\OpenWithList";
+            RFunct.WriteValue(Registry.CurrentUser, openWith, "a", "pdfviewer");
+            RFunct.WriteValue(Registry.CurrentUser, openWith, "MRUList", "a");
+            try
+            {
+                Host.Answering(VVSUIClass.Command1);
+                Assert.AreEqual("frmOpenWith: Öppna med pdfviewer OK Avbryt", Host.Dialogs.Single());
+            }
+            finally { Registry.CurrentUser.DeleteSubKeyTree(openWith, false); }
+        }
+
+        [Test]
         public void Command2OffsetsPushesSystemsAndWritesBack()
         {
             Host.Answering(VVSUIClass.SetDefaultSettings);
