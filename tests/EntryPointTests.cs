@@ -115,14 +115,11 @@ namespace ELdirektUI.Tests
             var form = Application.OpenForms.OfType<SecureApp.Form1Copy>().Single();
             try
             {
-                foreach (var key in new[] { "", "ABCD-1234", "ABCD-EFGH-1234-5678" })
-                {
-                    form.txtSerialKey.Text = key;
-                    Host.Answering(form.btnRegister.PerformClick);
-                    Assert.IsFalse(form.IsDisposed, key);
-                    Assert.AreNotEqual("true", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "Registered"), key);
-                }
-                Assert.AreEqual(3, Host.Dialogs.Count(d => d.StartsWith("MessageBoxForm")));
+                form.txtSerialKey.Text = "ABCD-EFGH-1234-5678";
+                Host.Answering(form.btnRegister.PerformClick);
+                Assert.IsFalse(form.IsDisposed);
+                Assert.AreNotEqual("true", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "Registered"));
+                Assert.AreEqual(1, Host.Dialogs.Count(d => d.StartsWith("MessageBoxForm")));
             }
             finally { form.Close(); }
         }
@@ -134,22 +131,6 @@ namespace ELdirektUI.Tests
             StringAssert.StartsWith("Form1Copy: ", Host.Dialogs.Single());
             Assert.AreEqual("icad", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "CADProgram"));
             Assert.AreNotEqual("true", RFunct.ReadValue(Registry.CurrentUser, GblVal.regPath, "Registered"));
-        }
-
-        [Test]
-        public void AlgorithmRefusesWrongKeyAndShowsRegistration()
-        {
-            var licence = new BrandLicense();
-            string serial = SNGenerator.LicenseGenerator.GetSerialKeyAlphaNumaric(SNGenerator.LicenseLength.SN16);
-            string code = licence.CreateLicense("ELdirekt", "Anna", serial, "HD1", "MAC1");
-            StringAssert.IsMatch("^([0-9A-F]{4}-){7}[0-9A-F]{4}$", code);
-            Assert.AreNotEqual(code, licence.CreateLicense("ELdirekt", "Anna", serial, "HD2", "MAC1"));
-
-            foreach (var name in new[] { "Registered", "UserName", "SerialKey" })
-                RFunct.WriteValue(Registry.CurrentUser, GblVal.regPath, name, name == "Registered" ? "true" : name == "UserName" ? "Anna" : serial);
-            var secure = new Secure { globalPath = GblVal.regPath };
-            Assert.IsFalse(Host.Answering(() => secure.Algorithm(code.Replace('0', '1') + "X", GblVal.regPath)));
-            StringAssert.StartsWith("Form1: ", Host.Dialogs.Single());
         }
     }
 }

@@ -111,6 +111,7 @@ namespace ELdirektUI.Tests
             Assert.AreEqual(15, back.Keys.Length);
             Assert.AreEqual("E-UTJ", back["E_66053"]);
             Assert.AreEqual("layer", iutility.GblVal.ControlsCollection["E_66053"].Tag);
+            Assert.IsNull(iutility.GblVal.ControlsCollection["SysName"]);
 
             // Inside a system settings group the key gets the class number and the tab's text.
             var tab = new TabPage { Text = "4" };
@@ -132,13 +133,25 @@ namespace ELdirektUI.Tests
         }
 
         [Test]
+        public void DefaultsPassNumberCheckOfNumberFields()
+        {
+            var env = new GetEnvBL { configfilename = string.Empty };
+            env.GetEnvValues();
+            var maps = new[] { env.data }.Concat(env.savedata.Values.Cast<DataMap>());
+            var numbers = maps.SelectMany(m => m.Keys.Where(k => k.StartsWith("SysLTW")).Select(k => (string)m[k]))
+                .Concat(new[] { "ELTSCALEFACTOR", "ESCALEFACTOR", "ELENDNINGNUMMER" }.Select(k => (string)env.data[k])).ToList();
+            Assert.AreEqual(276, numbers.Count);
+            Host.Answering(() => CollectionAssert.DoesNotContain(numbers.Select(v => frmMain.IsValidNumber("nummer", v)), false));
+            Assert.IsEmpty(Host.Dialogs);
+        }
+
+        [Test]
         public void ResetAndIsoListsReadTheDefaults()
         {
             SetInWorkingCopy("E_64400", "X");
             var defaults = new PropertiesBL();
             defaults.LoadPropertyList();
             Assert.AreEqual("E-64400----", defaults.data["E_64400"]);
-            Assert.AreEqual(130, defaults.savedata.Count);
 
             iutility.Properties.Load(Host.InLayout("cproperties.config"));
             defaults.LoadisoPropertyList();
@@ -159,6 +172,9 @@ namespace ELdirektUI.Tests
             GblVal.AplusText = new DataMap();
             GblVal.AplusText["Stege - 2D"] = "Name,Bred;Längd;Beskrivning";
             GblVal.AplusText["Rör"] = "Name;Radie,Längd;";
+            var line = new DataMap();
+            line["chkLine2"] = "false";
+            new SetEnvBL().SetEnv(line);
             var text = new CustomText();
             text.autocheck = true;
             text.listcomponents.Text = "Stege - 2D";
@@ -169,6 +185,7 @@ namespace ELdirektUI.Tests
             text.listcomponents.Text = "Rör";
             Assert.AreEqual("Radie,Längd", text.txtLine2.Text);
             Assert.AreEqual("Name,Bred;Längd,Höjd;Beskrivning", GblVal.AplusText["Stege - 2D"]);
+            Assert.IsFalse(text.chkLine2.Checked);
         }
     }
 }

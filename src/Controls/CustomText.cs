@@ -48,8 +48,17 @@ namespace ELdirektUI
             return check;
         }
 
-        /// <summary>Shows the lines of the selected component.</summary>
+        /// <summary>Sets the line boxes from the working copy and shows the lines of the selected component.</summary>
         public void listcomponents_load()
+        {
+            chkLine1.Checked = iutility.Properties.chkLine1VALUE != "false";
+            chkLine2.Checked = iutility.Properties.chkLine2VALUE != "false";
+            chkLine3.Checked = iutility.Properties.chkLine3VALUE != "false";
+            ShowLines();
+        }
+
+        /// <summary>Shows the lines of the selected component.</summary>
+        private void ShowLines()
         {
             shownIndex = listcomponents.SelectedIndex;
             var lines = (GblVal.AplusText == null || listcomponents.SelectedItem == null ? string.Empty : GblVal.AplusText.GetStrParam((string)listcomponents.SelectedItem)).Split(';');
@@ -69,7 +78,7 @@ namespace ELdirektUI
         {
             if (autocheck) return;
             saveValues(shownIndex);
-            listcomponents_load();
+            ShowLines();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace iutility
         public static string cklass;
         public static string pklass;
         /// <summary>Input controls by setting name, as CtlsToDataMap met them.</summary>
-        public static Dictionary<string, Control> ControlsCollection = new Dictionary<string, Control>();
+        public static ControlMap ControlsCollection = new Dictionary<string, Control>();
 
         public static string productname
         {
@@ -37,6 +37,38 @@ namespace iutility
         public static double ConvertToDouble(string value)
         {
             return Convert.ToDouble(value.Trim().Replace(",", "."), CultureInfo.InvariantCulture);
+        }
+    }
+
+    /// <summary>Controls by setting name; a name it does not hold gives null.</summary>
+    public class ControlMap
+    {
+        private readonly Dictionary<string, Control> controls;
+
+        private ControlMap(Dictionary<string, Control> controls)
+        {
+            this.controls = controls;
+        }
+
+        public Control this[string name]
+        {
+            get
+            {
+                Control control;
+                controls.TryGetValue(name, out control);
+                return control;
+            }
+            set { controls[name] = value; }
+        }
+
+        public bool ContainsKey(string name)
+        {
+            return controls.ContainsKey(name);
+        }
+
+        public static implicit operator ControlMap(Dictionary<string, Control> controls)
+        {
+            return new ControlMap(controls);
         }
     }
 }

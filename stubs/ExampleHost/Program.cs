@@ -76,7 +76,7 @@ namespace ExampleHost
             {
                 File.WriteAllText(DLLWraper.StorePath,
                     "var\tLTSCALE\t1\nlinetype\tByLayer\t\nlinetype\tByBlock\t\nlinetype\tContinuous\t\nlinetype\tDashed_4\t\n" +
-                    "textstyle\tStandard\t\nlineweight\tByLayer\t\nlineweight\t0.25\t\nlineweight\t0.50\t\nenv\tELDIREKTPATH\t" + layout + "\n");
+                    "textstyle\tStandard\t\nlineweight\t0.25\t\nlineweight\t0.50\t\nlineweight\t1\t\nenv\tELDIREKTPATH\t" + layout + "\n");
             }
         }
     }
