@@ -141,6 +141,7 @@ namespace ELdirektUI.Tests
             var numbers = maps.SelectMany(m => m.Keys.Where(k => k.StartsWith("SysLTW")).Select(k => (string)m[k]))
                 .Concat(new[] { "ELTSCALEFACTOR", "ESCALEFACTOR", "ELENDNINGNUMMER" }.Select(k => (string)env.data[k])).ToList();
             Assert.AreEqual(276, numbers.Count);
+            Assert.IsEmpty(env.data.Keys.Where(k => env.data[k] as string == string.Empty && k.ToLower().Trim() != "sysltrei60c"));
             Host.Answering(() => CollectionAssert.DoesNotContain(numbers.Select(v => frmMain.IsValidNumber("nummer", v)), false));
             Assert.IsEmpty(Host.Dialogs);
         }
