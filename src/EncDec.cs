@@ -50,23 +50,25 @@ internal class EncDec
     /// </summary>
     public static void Encrypt(string fileIn, string fileOut, string Password)
     {
-        FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-        FileStream fsOut = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write);
-        PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
-        Rijndael alg = Rijndael.Create();
-        alg.Key = pdb.GetBytes(32);
-        alg.IV = pdb.GetBytes(16);
-        CryptoStream cs = new CryptoStream(fsOut, alg.CreateEncryptor(), CryptoStreamMode.Write);
-        int bufferLen = 4096;
-        byte[] buffer = new byte[bufferLen];
-        int bytesRead;
-        do
+        using (FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read))
+        using (FileStream fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write))
         {
-            bytesRead = fsIn.Read(buffer, 0, bufferLen);
-            cs.Write(buffer, 0, bytesRead);
-        } while (bytesRead != 0);
-        cs.Close(); // don't forget to flush buffers and close streams
-        fsIn.Close();
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            Rijndael alg = Rijndael.Create();
+            alg.Key = pdb.GetBytes(32);
+            alg.IV = pdb.GetBytes(16);
+            CryptoStream cs = new CryptoStream(fsOut, alg.CreateEncryptor(), CryptoStreamMode.Write);
+            int bufferLen = 4096;
+            byte[] buffer = new byte[bufferLen];
+            int bytesRead;
+            do
+            {
+                bytesRead = fsIn.Read(buffer, 0, bufferLen);
+                cs.Write(buffer, 0, bytesRead);
+            } while (bytesRead != 0);
+            cs.Close(); // don't forget to flush buffers and close streams
+            fsIn.Close();
+        }
     }
 
 
@@ -112,23 +114,25 @@ internal class EncDec
     /// </summary>
     public static void Decrypt(string fileIn, string fileOut, string Password)
     {
-        FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-        FileStream fsOut = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write);
-        PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
-        Rijndael alg = Rijndael.Create();
-        alg.Key = pdb.GetBytes(32);
-        alg.IV = pdb.GetBytes(16);
-        CryptoStream cs = new CryptoStream(fsOut, alg.CreateDecryptor(), CryptoStreamMode.Write);
-        int bufferLen = 4096;
-        byte[] buffer = new byte[bufferLen];
-        int bytesRead;
-        do
+        using (FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read))
+        using (FileStream fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write))
         {
-            bytesRead = fsIn.Read(buffer, 0, bufferLen);
-            cs.Write(buffer, 0, bytesRead);
-        } while (bytesRead != 0);
-        cs.Close(); // don't forget to flush buffers and close streams
-        fsIn.Close();
+            PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 });
+            Rijndael alg = Rijndael.Create();
+            alg.Key = pdb.GetBytes(32);
+            alg.IV = pdb.GetBytes(16);
+            CryptoStream cs = new CryptoStream(fsOut, alg.CreateDecryptor(), CryptoStreamMode.Write);
+            int bufferLen = 4096;
+            byte[] buffer = new byte[bufferLen];
+            int bytesRead;
+            do
+            {
+                bytesRead = fsIn.Read(buffer, 0, bufferLen);
+                cs.Write(buffer, 0, bytesRead);
+            } while (bytesRead != 0);
+            cs.Close(); // don't forget to flush buffers and close streams
+            fsIn.Close();
+        }
     }
 }
 }

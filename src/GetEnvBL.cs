@@ -781,11 +781,11 @@ namespace ELdirektUI
 
                 FieldInfo consFldInfo = f.FirstOrDefault();
 
-                // The EKOPPLAENV setting is the only boolean. Its text must read true or false in
-                // any case, since Convert.ToBoolean runs here outside the try. Every other value
-                // field gets the raw string.
+                // The EKOPPLAENV setting is the only boolean. True or false is read in any case,
+                // and other text, such as the empty value of a failed read, gives false. Every
+                // other value field gets the raw string.
                 if (variablename == "EKOPPLAENV")
-                    consFldInfo.SetValue(to, Convert.ToBoolean(sb.ToString()));
+                    consFldInfo.SetValue(to, bool.TryParse(sb.ToString(), out bool ekoppla) && ekoppla);
                 else
                     consFldInfo.SetValue(to, sb.ToString());
 

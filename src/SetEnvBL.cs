@@ -359,8 +359,9 @@ namespace ELdirektUI
 					SetBLTScaleFactor(to, data, fields, values, xml);
 				}
 				// Finds the ENV field named after the key plus env; FirstOrDefault gives null when
-				// none exists.
+				// none exists, and such a key, which no setting holds, is skipped.
 				FieldInfo field = fields.Where(ifield => ifield.Name.ToLower() == (datakey + "env").ToLower()).FirstOrDefault();
+				if (field == null) continue;
 				string env = string.Empty, var = string.Empty, var2 = string.Empty;
 				try
 				{
@@ -486,7 +487,7 @@ namespace ELdirektUI
 			ssb.Append(v);
 			if (iutility.GblVal.ParentModuleName.ToLower().Equals("acad"))
 			{
-				iutility.DLLWraper.InvokeacedSetVar("LTSCALE", Convert.ToDouble(v));
+				iutility.DLLWraper.InvokeacedSetVar("LTSCALE", iutility.GblVal.ConvertToDouble(v));
 				iutility.DLLWraper.InvokeacedSetEnv("ELTSCALEFACTOR", v);
 			}
 			else if (iutility.GblVal.ParentModuleName.ToLower().Equals("icad") || iutility.GblVal.ParentModuleName.ToLower().Equals("zwcad") || iutility.GblVal.ParentModuleName.ToLower().Equals("bcad"))
@@ -609,8 +610,8 @@ namespace ELdirektUI
 				iutility.DLLWraper.InvokeacedGetVar("LTScale", sb);
 				char decimalchar = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 				string ssb = sb.ToString().Trim().Replace(decimalchar.ToString(), ".");
-				double s3 = Convert.ToDouble(ssb);
-				textsize = s3 * Convert.ToDouble(iutility.Properties.EHDTEXTVALUE);
+				double s3 = iutility.GblVal.ConvertToDouble(ssb);
+				textsize = s3 * iutility.GblVal.ConvertToDouble(iutility.Properties.EHDTEXTVALUE);
 				iutility.DLLWraper.InvokeacedSetVar("TEXTSIZE", textsize);
 				iutility.DLLWraper.InvokeacedSetEnv(iutility.Properties.ECOLTXTENV, data.GetStrParam("ECOLTXT"));
 				iutility.DLLWraper.InvokeacedSetEnv(iutility.Properties.EHDTEXTENV, iutility.Properties.EHDTEXTVALUE);

@@ -285,6 +285,7 @@ namespace ELdirektUI
                             vars.Add(RegConstraint.GetValue(RegValue).ToString());
                         }
                     }
+                    RegConstraint.Close();
                     if (vars.Count != 0)
                     {
                         using (IxdeRoBRANDManual.frmOpenWith cc = new IxdeRoBRANDManual.frmOpenWith())

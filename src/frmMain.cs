@@ -573,6 +573,7 @@ namespace ELdirektUI
                 kanalisation1.LayLT610.Items.Clear();
                 kanalisation1.SysLT610.Items.Clear();
                 kanalisation1.SysLTR610.Items.Clear();
+                kanalisation1.SysLTKB610.Items.Clear();
 
                 // ltList is one shared list. The system and reference line-type combos get arrays
                 // copied before the RemoveAll below, and the layer combos get arrays copied after
@@ -740,119 +741,123 @@ namespace ELdirektUI
             elText1.customText1.autocheck = false;
 
             // Every field of every SystemSettings control saves the selected tab on each text
-            // change, so edits reach savedata before any tab or category switch.
-            systemSettings1.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings1.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings1.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings1.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings1.SysLTW.TextChanged += (SysName_TextChanged);
+            // change, so edits reach savedata before any tab or category switch. They are
+            // subscribed once, at the form's Load; Import and Save reload with no sender.
+            if (sender != null)
+            {
+                systemSettings1.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings1.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings1.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings1.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings1.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings1.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings1.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings1.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings1.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings1.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings1.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings1.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings1.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings2.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings2.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings2.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings2.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings2.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings2.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings2.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings2.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings2.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings2.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings2.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings2.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings2.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings2.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings2.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings2.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings2.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings2.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings3.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings3.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings3.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings3.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings3.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings3.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings3.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings3.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings3.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings3.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings3.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings3.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings3.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings3.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings3.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings3.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings3.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings3.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings4.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings4.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings4.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings4.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings4.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings4.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings4.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings4.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings4.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings4.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings4.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings4.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings4.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings4.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings4.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings4.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings4.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings4.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings5.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings5.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings5.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings5.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings5.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings5.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings5.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings5.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings5.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings5.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings5.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings5.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings5.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings5.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings5.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings5.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings5.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings5.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings6.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings6.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings6.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings6.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings6.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings6.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings6.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings6.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings6.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings6.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings6.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings6.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings6.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings6.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings6.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings6.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings6.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings6.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings7.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings7.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings7.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings7.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings7.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings7.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings7.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings7.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings7.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings7.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings7.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings7.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings7.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings7.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings7.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings7.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings7.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings7.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings8.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings8.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings8.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings8.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings8.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings8.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings8.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings8.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings8.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings8.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings8.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings8.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings8.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings8.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings8.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings8.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings8.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings8.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings9.SysName.TextChanged += (SysName_TextChanged);
-            systemSettings9.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings9.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings9.SysLTR.TextChanged += (SysName_TextChanged);
-            systemSettings9.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings9.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings9.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings9.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings9.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings9.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings9.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings9.LayLT.TextChanged += (SysName_TextChanged);
-            systemSettings9.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings9.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings9.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings9.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings9.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings9.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings10.LayDetD.TextChanged += (SysName_TextChanged);
-            systemSettings10.SysCol.TextChanged += (SysName_TextChanged);
-            systemSettings10.SysLT.TextChanged += (SysName_TextChanged);
-            systemSettings10.SysLTR.TextChanged += (SysName_TextChanged);
+                systemSettings10.LayDetD.TextChanged += (SysName_TextChanged);
+                systemSettings10.SysCol.TextChanged += (SysName_TextChanged);
+                systemSettings10.SysLT.TextChanged += (SysName_TextChanged);
+                systemSettings10.SysLTR.TextChanged += (SysName_TextChanged);
 
-            systemSettings10.SysLTW.TextChanged += (SysName_TextChanged);
+                systemSettings10.SysLTW.TextChanged += (SysName_TextChanged);
 
-            systemSettings10.LayCol.TextChanged += (SysName_TextChanged);
-            systemSettings10.LayLT.TextChanged += (SysName_TextChanged);
+                systemSettings10.LayCol.TextChanged += (SysName_TextChanged);
+                systemSettings10.LayLT.TextChanged += (SysName_TextChanged);
 
-            systemSettings10.LayColD.TextChanged += (SysName_TextChanged);
+                systemSettings10.LayColD.TextChanged += (SysName_TextChanged);
 
-            systemSettings10.SysName.TextChanged += (SysName_TextChanged);
+                systemSettings10.SysName.TextChanged += (SysName_TextChanged);
+            }
 
             // The About text uses values under regPath in HKEY_CURRENT_USER; CreateSubKey opens
             // the key, creating it when it is absent. Registered and DaysLeft are read as strings
@@ -1009,6 +1014,7 @@ namespace ELdirektUI
             handlers.Add("btnBrand", btnBrand_Click);
             handlers.Add("btnKNX", btnKNX_Click);
             handlers.Add("btnIHC", btnIHC_Click);
+            handlers.Add("btnPUS", BtnPUS_Click);
 
             return handlers;
         }
@@ -1544,13 +1550,15 @@ namespace ELdirektUI
         /// <summary>
         /// Collects, validates and writes all settings, then closes when closeDialog is set or
         /// reloads from filename when one is given. With neither, the dialog stays open. A failed
-        /// check shows a message, focuses the field and returns before the remaining writes.
+        /// check shows a message, focuses the field and returns before the remaining writes. The
+        /// result tells whether every map passed and was written.
         /// </summary>
-        private void btnok_Click(bool closeDialog, string filename)
+        private bool btnok_Click(bool closeDialog, string filename)
         {
             // The current numbered tab is saved first so its latest values are in savedata before
             // those maps are checked.
             SaveValues(klasstabControl.SelectedIndex);
+            var applied = false;
 
             Cursor.Current = Cursors.WaitCursor;
             try
@@ -1639,7 +1647,7 @@ namespace ELdirektUI
                 if (elText1.ELTSCALEFACTOR.Text != string.Empty && elText1.ELTSCALEFACTOR.Text.Contains(".") && elText1.ELTSCALEFACTOR.Text.Split('.')[1].Length >6)
                 {
                     MessageBox.Show("Linjetypskalan kan maximalt anges med 6 decimaler", productname);
-                    return;
+                    return false;
                 }
 
                
@@ -1669,7 +1677,7 @@ namespace ELdirektUI
                                         " Något värde inställningsdialogen är tom. Kontrollera detta och spara.",
                             productname);
                         SetFocus(variablename);
-                        return;
+                        return false;
                    }
 
                     if (data.Keys[i].ToLower().Trim() != "sysltrei60c")
@@ -1688,7 +1696,7 @@ namespace ELdirektUI
                                 if (!IsValidNumber(variablename, value))
                                 {
                                     SetFocus(variablename);
-                                    return;
+                                    return false;
                                 }
                             }
 
@@ -1699,7 +1707,7 @@ namespace ELdirektUI
                                 if (!IsValidSymbolName(variablename, value))
                                 {
                                     SetFocus(variablename);
-                                    return;
+                                    return false;
                                 }
                             }
                         }
@@ -1723,7 +1731,7 @@ namespace ELdirektUI
                             MessageBox.Show(dictValues.Keys[i] + " är tom.", productname);
                             SetFocus(variablename);
 
-                            return;
+                            return false;
                         }
 
                         if (dictValues.Keys[i].ToLower().Trim() !=  "sysltrei60c"   )
@@ -1739,7 +1747,7 @@ namespace ELdirektUI
                                     if (!IsValidNumber(variablename, value))
                                     {
                                         SetFocus(variablename);
-                                        return;
+                                        return false;
                                     }
                                 }
 
@@ -1750,7 +1758,7 @@ namespace ELdirektUI
                                     if (!IsValidSymbolName(variablename, value))
                                     {
                                         SetFocus(variablename);
-                                        return;
+                                        return false;
                                     }
                                 }
                             }
@@ -1758,6 +1766,7 @@ namespace ELdirektUI
                     }
                     setEnv.SetEnv(dictValues);
                 }
+                applied = true;
 
                 // closeDialog takes precedence. A non-empty filename reloads the dialog from that
                 // file after the write.
@@ -1779,6 +1788,7 @@ namespace ELdirektUI
                 MessageBox.Show("Error : Ln 1036 " +  er.Message + " " +  er.StackTrace);
             }
             Cursor = Cursors.Arrow;
+            return applied;
         }
 
         /// <summary>
@@ -2310,19 +2320,20 @@ namespace ELdirektUI
         }
 
         /// <summary>
-        /// Applies the settings without closing, then exports them to a chosen .config file. The
-        /// export holds the same panel map that btnok_Click builds, with the profile name set to
-        /// the file name, followed by every per-system map. The file is added to GblVal.Configs. If
-        /// the user answers Yes in Systeminstallningen, the settings are applied again with that
-        /// file, which reloads the dialog from it.
+        /// Applies the settings without closing and, once they pass, exports them to a chosen
+        /// .config file. The export holds the same panel map that btnok_Click builds, with the
+        /// profile name set to the file name, followed by every per-system map. The file is added
+        /// to GblVal.Configs. If the user answers Yes in Systeminstallningen, the settings are
+        /// applied again with that file, which reloads the dialog from it.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
             UseWaitCursor = true;
             Cursor.Current = Cursors.WaitCursor;
-            btnok_Click(false, string.Empty);
+            var applied = btnok_Click(false, string.Empty);
             UseWaitCursor = false;
             Cursor.Current = Cursors.Arrow;
+            if (!applied) return;
             var sfd = new System.Windows.Forms.SaveFileDialog();
 
             sfd.Filter = @"*.config|*.config";
@@ -2398,6 +2409,7 @@ namespace ELdirektUI
                     dialog.Close();
                     btnok_Click(false, sfd.FileName);
                 }
+                dialog.Dispose();
             }
         }
 

@@ -30,8 +30,12 @@ namespace ELdirektUI.Tests
             SetInWorkingCopy("E_62000", "K");
             SetInWorkingCopy("SysLT6203R", "R");
             DLLWraper.Invokesds_SetVar("LTSCALE", 2.5);
+            var file = Host.InLayout("cproperties.config");
+            File.WriteAllText(file, File.ReadAllText(file).Replace("ENV=\"EKOPPLA\" VALUE=\"false\"", "ENV=\"EKOPPLA\" VALUE=\"\""));
+            iutility.Properties.Load(file);
             var env = new GetEnvBL { configfilename = string.Empty };
             env.GetEnvValues();
+            Assert.IsFalse(iutility.Properties.EKOPPLAVALUE);
             Assert.AreEqual("K|E-62000----", env.data["E_62000"]);
             Assert.AreEqual("R|Dashed_4", env.data["SysLTR6203"]);
             Assert.AreEqual("2.5", env.data["ELTSCALEFACTOR"]);
@@ -45,8 +49,10 @@ namespace ELdirektUI.Tests
             changes["E_62000"] = "E-NY";
             changes["SysLTR6203"] = "Continuous";
             changes["EKOPPLA"] = "true";
-            new SetEnvBL().SetEnv(changes);
-            var saved = File.ReadAllText(Host.InLayout("cproperties.config"));
+            changes["EGAMMAL"] = "från en äldre fil";
+            Host.Answering(() => new SetEnvBL().SetEnv(changes));
+            Assert.IsEmpty(Host.Dialogs);
+            var saved = File.ReadAllText(file);
             StringAssert.Contains("<SETENV ENV=\"E_62000\" VALUE=\"E-NY\" />", saved);
             StringAssert.Contains("<SETENV ENV=\"SysLT6203R\" VALUE=\"Continuous\" />", saved);
             var host = new StringBuilder();
@@ -73,6 +79,46 @@ namespace ELdirektUI.Tests
             var saved = File.ReadAllText(Host.InLayout("cproperties.config"));
             StringAssert.Contains("<SETENV ENV=\"EHDTEXT\" VALUE=\"5\" />", saved);
             StringAssert.Contains("<SETENV ENV=\"ECOLTXT\" VALUE=\"3\" />", saved);
+
+            // acad gives LTSCALE in the current culture's format; the dialog's numbers use a dot.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var parent = iutility.GblVal.ParentModuleName;
+            try
+            {
+                iutility.GblVal.ParentModuleName = "acad";
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("sv-SE");
+                text["ETEXTHOJD"] = "Texthöjd 2,5 mm";
+                text["ELTSCALEFACTOR"] = "2.5";
+                Host.Answering(() => new SetEnvBL().SetEnv(text));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                iutility.GblVal.ParentModuleName = parent;
+            }
+            Assert.IsEmpty(Host.Dialogs);
+            size.Clear();
+            DLLWraper.Invokesds_GetVar("TEXTSIZE", size);
+            Assert.AreEqual(5.0, iutility.GblVal.ConvertToDouble(size.ToString()));
+            size.Clear();
+            DLLWraper.Invokesds_GetVar("LTSCALE", size);
+            Assert.AreEqual(2.5, iutility.GblVal.ConvertToDouble(size.ToString()));
+        }
+
+        [Test]
+        public void EncryptedFileReplacesLongerFileAndWrongPasswordReleasesFiles()
+        {
+            string clear = Host.InLayout("klar.txt"), coded = Host.InLayout("krypterad.bin"), back = Host.InLayout("tillbaka.txt");
+            File.WriteAllText(clear, "ELdirekt");
+            File.WriteAllText(coded, new string('x', 100));
+            File.WriteAllText(back, new string('x', 100));
+            EncDec.Encrypt(clear, coded, "lösen");
+            EncDec.Decrypt(coded, back, "lösen");
+            Assert.AreEqual("ELdirekt", File.ReadAllText(back));
+
+            Assert.Throws<System.Security.Cryptography.CryptographicException>(() => EncDec.Decrypt(coded, back, "fel"));
+            File.WriteAllText(back, string.Empty);
+            File.Delete(coded);
         }
 
         [Test]

@@ -33,7 +33,7 @@ namespace iutility
                 if (node.Attributes == null || node.Attributes["ENV"] == null || node.Attributes["VALUE"] == null) continue;
                 var value = settings.FirstOrDefault(s => s.Key == node.Attributes["ENV"].Value).Value;
                 if (value == null) continue;
-                if (value.FieldType == typeof(bool)) value.SetValue(null, Convert.ToBoolean(node.Attributes["VALUE"].Value));
+                if (value.FieldType == typeof(bool)) value.SetValue(null, bool.TryParse(node.Attributes["VALUE"].Value, out bool flag) && flag);
                 else value.SetValue(null, node.Attributes["VALUE"].Value);
             }
         }
