@@ -118,7 +118,7 @@ namespace ELdirektUI.Tests
 
             Assert.Throws<System.Security.Cryptography.CryptographicException>(() => EncDec.Decrypt(coded, back, "fel"));
             File.WriteAllText(back, string.Empty);
-            File.Delete(coded);
+            File.WriteAllText(coded, string.Empty);
         }
 
         [Test]
