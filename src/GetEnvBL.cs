@@ -844,10 +844,8 @@ namespace ELdirektUI
             }
 
 
-            List<string> slist = new List<string>();
-
             // StyleList is stored as an empty string array.
-            data["StyleList"] = slist.ToArray();
+            data["StyleList"] = new string[0];
 
 
             // savedata is filled from the value fields set in the loop above, so it reflects this
@@ -863,7 +861,6 @@ namespace ELdirektUI
                 for (int syskn = 0; syskn < systemnumber.Length; syskn++)
                 {
 
-                    var tmpto = to;
                     string tmpvar = systemtab[sysk];
                     // The code after the space plus the number forms the suffix. Kraft 620 with 1
                     // gives 6201, and Spänningsutj 660 with 10 gives 66010.
@@ -874,7 +871,7 @@ namespace ELdirektUI
                     string[] tabtext = new[] { "SysName" + tmpstring, "LayCol" + tmpstring, "SysCol" + tmpstring, "LayLT" + tmpstring, "SysLT" + tmpstring, "SysLT" + tmpstring+"R", "SysLTW" + tmpstring,"LayDetD"+tmpstring,"LayColD"+tmpstring };
                     // Fields are matched by the setting names stored in them, not by their field
                     // names.
-                    FieldInfo[] a = enviroments.Where(field => tabtext.Contains(field.GetValue(tmpto))).ToArray();
+                    FieldInfo[] a = enviroments.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
 
                     DataMap map2 = new DataMap();
 
@@ -885,17 +882,17 @@ namespace ELdirektUI
                         // field content written there.
                         var tmpvalue = values.Where(f => f.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault();
 
-                        string keys = Convert.ToString(a[p].GetValue(tmpto));
+                        string keys = Convert.ToString(a[p].GetValue(to));
                         if (keys.StartsWith("SysLT") && keys.EndsWith("R"))
                         {
                             // The same SysLT...R to SysLTR... rewrite as for data, so both maps
                             // share one key scheme: SysLT6201R is stored as SysLTR6201.
                             keys = "SysLTR" + ((keys.Replace("SysLT", string.Empty)).Replace("R", string.Empty));
-                            map2[keys] = tmpvalue.GetValue(tmpto);
+                            map2[keys] = tmpvalue.GetValue(to);
                         }
                         else
                         {
-                            map2[keys] = tmpvalue.GetValue(tmpto);
+                            map2[keys] = tmpvalue.GetValue(to);
                         }
                     }
                     // The outer key is the full label followed by the number, e.g. Kraft 620 and 1

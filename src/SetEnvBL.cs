@@ -250,7 +250,7 @@ namespace ELdirektUI
 			xml.Load(cfi.FullName);
 
 			XmlNode configurationNode = xml.GetElementsByTagName("configuration")[0];
-			string datakey = v.ToString().Trim();
+			string datakey = v.Trim();
 			datakey = datakey.Replace("E-", "E_").Replace("SYSTEM|6", "SYSTEM_6");
 			try
 			{
@@ -289,7 +289,7 @@ namespace ELdirektUI
 				xml.Load(cfi.FullName);
 
 				XmlNode configurationNode = xml.GetElementsByTagName("configuration")[0];
-				string datakey = v.ToString().Trim();
+				string datakey = v.Trim();
 				datakey = datakey.Replace("E-", "E_").Replace("SYSTEM|6", "SYSTEM_6");
 				try
 				{
@@ -483,8 +483,6 @@ namespace ELdirektUI
 		private void SetBLTScaleFactor(object to, iutility.DataMap data, FieldInfo[] fields, FieldInfo[] values, XmlDocument xml)
 		{
 			string v = data.GetStrParam("ELTSCALEFACTOR");
-			StringBuilder ssb = new StringBuilder();
-			ssb.Append(v);
 			if (iutility.GblVal.ParentModuleName.ToLower().Equals("acad"))
 			{
 				iutility.DLLWraper.InvokeacedSetVar("LTSCALE", iutility.GblVal.ConvertToDouble(v));
@@ -505,8 +503,6 @@ namespace ELdirektUI
 		private void SetBScaleFactor(object to, iutility.DataMap data, FieldInfo[] fields, FieldInfo[] values, XmlDocument xml)
 		{
 			string v = data.GetStrParam("ESCALEFACTOR");
-			StringBuilder ssb = new StringBuilder();
-			ssb.Append(v);
 			if (iutility.GblVal.ParentModuleName.ToLower().Equals("acad"))
 			{
 				iutility.DLLWraper.InvokeacedSetEnv("ESCALEFACTOR", v);

@@ -1543,8 +1543,6 @@ namespace ELdirektUI
         private void btnok_Click(object sender, EventArgs e)
         {
             btnok_Click(true, string.Empty);
-
-            var emv = new SetEnvBL();
         }
 
         /// <summary>
@@ -2534,7 +2532,6 @@ namespace ELdirektUI
             iutility.Properties.Load(cfilename);
             dataList = new PropertiesBL();
             dataList.LoadisoPropertyList();
-            var isodata = dataList.isodata;
         }
 
         /// <summary>
@@ -2846,8 +2843,7 @@ namespace ELdirektUI
                 {
                     try
                     {
-                        var elemennt = (ElementHost) c;
-                        var wpfcustcontrol = (MyWPFUserControl) elemennt.Child;
+                        var wpfcustcontrol = (MyWPFUserControl) ((ElementHost) c).Child;
                         var colorvm = wpfcustcontrol.ColorDataContext;
                         // Id is set to the data key without "WPF".
                         colorvm.Id = name.Replace("WPF", string.Empty);
