@@ -63,14 +63,14 @@ namespace ELdirektUI
             // outside the presets.
             if (ELTSCALEFACTOROLD.Text == "?")
             {
-                string sss = string.Empty;
+                string scalestring = string.Empty;
                 // Trailing zeros and the dot are trimmed only for decimal text, so "2.500" becomes
                 // "2.5" and "3.0" becomes "3", while "10" keeps its zero.
                 if (ELTSCALEFACTOR.Text.Contains("."))
-                    sss = ELTSCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.');
+                    scalestring = ELTSCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.');
                 else
-                    sss = ELTSCALEFACTOR.Text.Trim();
-                using (frmNewDialog n = new frmNewDialog(sss))
+                    scalestring = ELTSCALEFACTOR.Text.Trim();
+                using (frmNewDialog n = new frmNewDialog(scalestring))
                 {
                     n.TopMost = true;
                     n.lblLTSCALE.Text = "Linjetypskalan";
@@ -118,14 +118,14 @@ namespace ELdirektUI
             if (GblVal.Manual) return;
             if (ESCALEFACTOROLD.Text == "?")
             {
-                string sss = string.Empty;
+                string scalestring = string.Empty;
                 // The same trimming rule applies here, so "1.50" is offered to the dialog as
                 // "1.5".
                 if (ESCALEFACTOR.Text.Contains("."))
-                    sss = ESCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.');
+                    scalestring = ESCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.');
                 else
-                    sss = ESCALEFACTOR.Text.Trim();
-                using (frmNewDialog n = new frmNewDialog(sss))
+                    scalestring = ESCALEFACTOR.Text.Trim();
+                using (frmNewDialog n = new frmNewDialog(scalestring))
                 {
                     n.TopMost = true;
                     n.lblLTSCALE.Text = "Överordnad skalfaktor";

@@ -2735,15 +2735,15 @@ namespace ELdirektUI
                 // A FormatException, for example from the saved position or the expiry date, gets
                 // the same report as any other exception: a timestamp, the message and the stack
                 // trace.
-                string willExec = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
-                System.Windows.Forms.MessageBox.Show(willExec, GblVal.productname);
+                string message = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
+                System.Windows.Forms.MessageBox.Show(message, GblVal.productname);
             }
 
 
             catch (Exception ex)
             {
-                string willExec = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
-                System.Windows.Forms.MessageBox.Show(willExec, GblVal.productname);
+                string message = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
+                System.Windows.Forms.MessageBox.Show(message, GblVal.productname);
             }
             finally
             {
@@ -2758,8 +2758,8 @@ namespace ELdirektUI
         /// </summary>
         public static void ThreadExceptionHandler(object sender, ThreadExceptionEventArgs e)
         {
-            string willExec = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + e.Exception.Message + Environment.NewLine + e.Exception.StackTrace + Environment.NewLine;
-            System.Windows.Forms.MessageBox.Show(willExec, GblVal.productname);
+            string message = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + e.Exception.Message + Environment.NewLine + e.Exception.StackTrace + Environment.NewLine;
+            System.Windows.Forms.MessageBox.Show(message, GblVal.productname);
         }
 
         public static void DomainExceptionHandler(object sender, UnhandledExceptionEventArgs e)
@@ -2768,8 +2768,8 @@ namespace ELdirektUI
             // .NET code throws.
             Exception ex = (Exception)e.ExceptionObject;
 
-            string willExec = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
-            System.Windows.Forms.MessageBox.Show(willExec, GblVal.productname);
+            string message = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss") + " >> " + ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine;
+            System.Windows.Forms.MessageBox.Show(message, GblVal.productname);
         }
 
 
