@@ -67,7 +67,6 @@ internal class EncDec
                 cs.Write(buffer, 0, bytesRead);
             } while (bytesRead != 0);
             cs.Close(); // don't forget to flush buffers and close streams
-            fsIn.Close();
         }
     }
 
@@ -131,7 +130,6 @@ internal class EncDec
                 cs.Write(buffer, 0, bytesRead);
             } while (bytesRead != 0);
             cs.Close(); // don't forget to flush buffers and close streams
-            fsIn.Close();
         }
     }
 }
